@@ -22,6 +22,7 @@ namespace ServoConfig
         public byte[] readpa_rcv = new byte[163];
         public byte[] connect_rcv = new byte[6];
         public byte[] connect_send = new byte[6] { 0x01, 0x03, 0x00, 0x00, 0x00, 0x00 };
+        public byte[] readpa_send = new byte[6] { 0x01, 0x03, 0x00, 0x00, 0x00, 0x4F };
         public byte[] readone_send = new byte[6] { 0x01, 0x03, 0x00, 0x00, 0x00, 0x01 };
         public byte[] writeone_send = new byte[9] { 0x01, 0x10, 0x00, 00, 0x00, 0x01, 0x02, 0x00, 0x00 };
         public byte[] readone_rcv = new byte[7];
@@ -29,6 +30,7 @@ namespace ServoConfig
         private Timer timer_comSet = new Timer();
         private Timer timer_connect = new Timer();
         private Timer timer_connect_check = new Timer();
+        private Timer timer_receive = new Timer();
         private ToolStripMenuItem openParamFile;
         private ToolStripMenuItem openOthers;
         public ParamChild pChild;
@@ -190,7 +192,18 @@ namespace ServoConfig
             initTimer();
             // A threshold of 1 makes DataReceived fire as soon as any byte arrives. Because of
             // this, onReceive must assemble replies from several partial reads.
-            mscom.ReceivedBytesThreshold = 1;
+            try
+            {
+                mscom.ReceivedBytesThreshold = 1;
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no threshold and never raises DataReceived, so a timer hands the
+                // waiting bytes to onReceive instead.
+                timer_receive.Interval = 10;
+                timer_receive.Tick += delegate(object s, EventArgs ev) { if (mscom.IsOpen && mscom.BytesToRead > 0) onReceive(s, ev); };
+                timer_receive.Start();
+            }
             mscom.ReadBufferSize = 1024;
             mscom.WriteBufferSize = 1024;
             mscom.DataReceived += new SerialDataReceivedEventHandler(onReceive);
