@@ -86,6 +86,12 @@ namespace ServoConfig.Tests
             Find<Button>(form, button).PerformClick();
         }
 
+        void ReadOne(string addr)
+        {
+            Find<TextBox>(main.EditOneDilog, "readAddr").Text = addr;
+            Find<Button>(main.EditOneDilog, "read").PerformClick();
+        }
+
         [Fact]
         public void StartShowsToolbarIconsAndOpensComSetThatCancelLeavesOffline()
         {
@@ -174,8 +180,7 @@ namespace ServoConfig.Tests
             Click("读写单个寄存器");
             Write(main.EditOneDilog, "writeAddr", "writeValue", "write", "5", "-200");
             Assert.True(WaitFor(() => main.EditOneDilog.writestatus.Text == "写入参数成功"));
-            Find<TextBox>(main.EditOneDilog, "readAddr").Text = "5";
-            Find<Button>(main.EditOneDilog, "read").PerformClick();
+            ReadOne("5");
             Assert.True(WaitFor(() => main.EditOneDilog.readstatus.Text == "读取参数成功"));
             Assert.Equal("-200", main.EditOneDilog.RDecValue.Text);
         }
@@ -190,8 +195,7 @@ namespace ServoConfig.Tests
             Write(main.debugDialog, "debugAddr", "debugValue", "debugWrite", "10", "9");
             Assert.True(WaitFor(() => main.debugDialog.debugSetStatus.Text == "状态：修改缓存成功......"));
             Click("读写单个寄存器");
-            Find<TextBox>(main.EditOneDilog, "readAddr").Text = "10";
-            Find<Button>(main.EditOneDilog, "read").PerformClick();
+            ReadOne("10");
             Assert.True(WaitFor(() => main.EditOneDilog.RDecValue.Text == "9"));
         }
 
@@ -232,8 +236,7 @@ namespace ServoConfig.Tests
             Click("读写单个寄存器");
             Click("点动调试");
             Find<Button>(main.pChild, "readParam").PerformClick();
-            Find<TextBox>(main.EditOneDilog, "readAddr").Text = "5";
-            Find<Button>(main.EditOneDilog, "read").PerformClick();
+            ReadOne("5");
             Write(main.EditOneDilog, "writeAddr", "writeValue", "write", "5", "1");
             Write(main.debugDialog, "debugAddr", "debugValue", "debugWrite", "62", "1");
             Assert.Equal("驱动器未连接", main.pChild.paramStaDis.Text);
