@@ -11,6 +11,13 @@
 #include <unistd.h>
 
 static int (*real_ioctl)(int, unsigned long, ...);
+static int (*real_tcsetattr)(int, int, const struct termios *);
+
+__attribute__((constructor)) static void find_real(void)
+{
+    real_ioctl = (int (*)(int, unsigned long, ...))dlsym(RTLD_NEXT, "ioctl");
+    real_tcsetattr = (int (*)(int, int, const struct termios *))dlsym(RTLD_NEXT, "tcsetattr");
+}
 
 /* a pty is a terminal without modem lines */
 static int is_pty(int fd)
@@ -25,7 +32,6 @@ int ioctl(int fd, unsigned long request, ...)
     va_start(ap, request);
     void *arg = va_arg(ap, void *);
     va_end(ap);
-    if (!real_ioctl) real_ioctl = (int (*)(int, unsigned long, ...))dlsym(RTLD_NEXT, "ioctl");
     if ((request == TIOCMGET || request == TIOCMSET) && is_pty(fd))
     {
         if (request == TIOCMGET) *(int *)arg = 0;
@@ -36,9 +42,6 @@ int ioctl(int fd, unsigned long request, ...)
 
 int tcsetattr(int fd, int actions, const struct termios *termios_p)
 {
-    static int (*real_tcsetattr)(int, int, const struct termios *);
-    if (!real_ioctl) real_ioctl = (int (*)(int, unsigned long, ...))dlsym(RTLD_NEXT, "ioctl");
-    if (!real_tcsetattr) real_tcsetattr = (int (*)(int, int, const struct termios *))dlsym(RTLD_NEXT, "tcsetattr");
     int r = real_tcsetattr(fd, actions, termios_p);
     return r < 0 && errno == EINVAL && is_pty(fd) ? 0 : r;
 }
