@@ -288,13 +288,19 @@ namespace ServoConfig
 
         #region 处理读取数据事件
         /// <summary>
-        /// This runs on a serial port worker thread, not the UI thread. Each call appends whatever
+        /// DataReceived raises this on a serial port worker thread, so it hands itself to the UI
+        /// thread, which alone touches the controls, keyValue and rcvIndex. Each call appends whatever
         /// has arrived at rcvIndex, and a reply counts as complete only when the running total
         /// equals the exact length for the current keyValue. While keyValue is Ignore or an
         /// unhandled kind, incoming bytes are left unread.
         /// </summary>
         private void onReceive(object sender, EventArgs e)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new EventHandler(onReceive), sender, e);
+                return;
+            }
             #region 如果接受的是读取数据包
             int bytes = mscom.BytesToRead;//本次读取的字节数
             short u = 0;
@@ -437,11 +443,12 @@ namespace ServoConfig
             openParamDialog.Filter = "打开参数(*.par)|*.par";
             if (openParamDialog.ShowDialog() == DialogResult.OK)
             {
-                FileStream openFile = new FileStream(openParamDialog.FileName, FileMode.Open, FileAccess.ReadWrite);
+                FileStream openFile = new FileStream(openParamDialog.FileName, FileMode.Open, FileAccess.Read);
                 BinaryReader binRead = new BinaryReader(openFile);
-                // ReadBytes returns fewer than 163 bytes if the file is shorter. The array is
-                // replaced, not filled, so its length then follows the file.
+                // ReadBytes returns fewer than 163 bytes if the file is shorter. The array is then
+                // padded with 0 to 163 bytes, so a later read reply still fits.
                 readpa_rcv = binRead.ReadBytes(163);
+                Array.Resize(ref readpa_rcv, 163);
                 binRead.Close();
                 openFile.Close();
                 // Loading a file works without a connection. read_flag marks that parameter data

@@ -20,8 +20,8 @@ namespace ServoConfig
         {
             byte[] rcv = main.readpa_rcv;
             paramGrid.Rows.Clear();
-            // 第i个参数在第3+2i、4+2i字节，高字节在前；参数文件较短时只显示其中的参数
-            for (int i = 0; i < 79 && 4 + i * 2 < rcv.Length; i++)
+            // 第i个参数在第3+2i、4+2i字节，高字节在前
+            for (int i = 0; i < 79; i++)
             {
                 paramGrid.Rows.Add(i.ToString("X2"), (short)(rcv[3 + i * 2] << 8 | rcv[4 + i * 2]));
             }

@@ -144,15 +144,10 @@ namespace ServoConfig.Tests
             Assert.True(shown);
         }
 
-        [Fact]
-        public void OpenParamFileShowsItsValuesOffline()
+        // 文件→打开参数, answering the file dialog with a file that holds par
+        void OpenParamFile(byte[] par)
         {
             string path = Path.Combine(Path.GetTempPath(), "servo-test.par");
-            byte[] par = new byte[163];
-            par[3] = 0xFF;
-            par[4] = 0x38;
-            par[159] = 0x12;
-            par[160] = 0x34;
             File.WriteAllBytes(path, par);
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -164,9 +159,20 @@ namespace ServoConfig.Tests
                 fileName.Text = path;
                 dialog.AcceptButton.PerformClick();
             };
-            StartOffline();
             timer.Start();
             Click("打开参数");
+        }
+
+        [Fact]
+        public void OpenParamFileShowsItsValuesOffline()
+        {
+            byte[] par = new byte[163];
+            par[3] = 0xFF;
+            par[4] = 0x38;
+            par[159] = 0x12;
+            par[160] = 0x34;
+            StartOffline();
+            OpenParamFile(par);
             var grid = Find<DataGridView>(main.pChild, "paramGrid");
             Assert.Equal(79, grid.Rows.Count);
             Assert.Equal((short)-200, grid.Rows[0].Cells[1].Value);
@@ -213,6 +219,43 @@ namespace ServoConfig.Tests
             Assert.Equal(79, grid.Rows.Count);
             Assert.Equal("4E", grid.Rows[78].Cells[0].Value);
             Assert.Equal((short)-31000, grid.Rows[78].Cells[1].Value);
+        }
+
+        [Fact]
+        public void ReadParametersAfterAShortParamFileShowsAll79()
+        {
+            Connect();
+            OpenParamFile(new byte[] { 0x01, 0x03, 0x02, 0x01, 0x2C });
+            Find<Button>(main.pChild, "readParam").PerformClick();
+            Assert.True(WaitFor(() => main.pChild.paramStaDis.Text == "读取参数成功"));
+            Assert.Equal(79, Find<DataGridView>(main.pChild, "paramGrid").Rows.Count);
+        }
+
+        // on .NET DataReceived calls onReceive on a worker thread; Mono raises no DataReceived, so the test does
+        [Fact]
+        public void ReadParametersReplyOnAWorkerThreadIsShownOnTheUIThread()
+        {
+            Connect();
+            Control.CheckForIllegalCrossThreadCalls = true;
+            var field = BindingFlags.NonPublic | BindingFlags.Instance;
+            ((System.Windows.Forms.Timer)typeof(MainWindow).GetField("timer_receive", field).GetValue(main)).Stop();
+            var port = (SerialPort)typeof(MainWindow).GetField("mscom", field).GetValue(main);
+            Click("编辑参数");
+            Find<Button>(main.pChild, "readParam").PerformClick();
+            Exception error = null;
+            var worker = new Thread(() =>
+            {
+                try
+                {
+                    while (port.BytesToRead < 163) Thread.Sleep(10);
+                    typeof(MainWindow).GetMethod("onReceive", field).Invoke(main, new object[] { port, EventArgs.Empty });
+                }
+                catch (Exception e) { error = e; }
+            }) { IsBackground = true };
+            worker.Start();
+            Assert.True(WaitFor(() => !worker.IsAlive));
+            Assert.Null(error);
+            Assert.True(WaitFor(() => main.pChild.paramStaDis.Text == "读取参数成功"));
         }
 
         [Fact]
