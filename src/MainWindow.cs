@@ -303,7 +303,6 @@ namespace ServoConfig
             }
             #region 如果接受的是读取数据包
             int bytes = mscom.BytesToRead;//本次读取的字节数
-            short u = 0;
             short d = 0;
             switch (keyValue)
             {
@@ -357,7 +356,6 @@ namespace ServoConfig
                         d |= readone_rcv[3];
                         d <<= 8;
                         d |= readone_rcv[4];
-                        u = d;
                         EditOneDilog.RDecValue.Text = d.ToString();
                         EditOneDilog.readstatus.Text = "读取参数成功";
                     }
