@@ -135,7 +135,7 @@ namespace ServoConfig
                 // If the address text is not a valid short, the port stays closed and no
                 // connection is attempted. connect_flag has already been cleared above at this
                 // point.
-                if (!short.TryParse(comSetDialog.addrvalue.Text.ToString(), out slaveaddr))
+                if (!short.TryParse(comSetDialog.addrvalue.Text, out slaveaddr))
                 {
                     MessageBox.Show("请输入合法的数字");
                 }
@@ -211,17 +211,13 @@ namespace ServoConfig
             // openComSet disables the timer before showing the dialog, so it does not open again
             // on every tick.
             timer_comSet.Enabled = true;
-            byte temp;
-            byte temp2;
             for (int i = 0; i < 79; i++)
             {
-                temp = (byte)initValue[i];
-                temp2 = (byte)(initValue[i] >> 8);
                 // Each of the 79 initial values is stored high byte first at offset 3 + 2*i,
                 // matching the layout of a read reply. Index 0 goes to bytes 3 and 4, and index 78
                 // goes to bytes 159 and 160.
-                readpa_rcv[3 + i * 2] = temp2;
-                readpa_rcv[4 + i * 2] = temp;
+                readpa_rcv[3 + i * 2] = (byte)(initValue[i] >> 8);
+                readpa_rcv[4 + i * 2] = (byte)initValue[i];
             }
         }
         #endregion
@@ -278,8 +274,7 @@ namespace ServoConfig
             // then 0x12.
             for (int i = 0; i < 2; i++)
             {
-                byte crc_value = (byte)(CRC_num);
-                full_arr[lenarr - 2 + i] = crc_value;
+                full_arr[lenarr - 2 + i] = (byte)CRC_num;
                 CRC_num >>= 8;
             }
             mscom.Write(full_arr, 0, lenarr);
