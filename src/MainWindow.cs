@@ -36,7 +36,7 @@ namespace ServoConfig
         public ParamChild pChild;
         public ComSet comSetDialog;
         public Debug debugDialog;
-        public EditOne EditOneDilog;
+        public EditOne EditOneDialog;
         public short[] initValue = new short[79]; 
         #endregion
 
@@ -351,8 +351,8 @@ namespace ServoConfig
                         d |= readone_rcv[3];
                         d <<= 8;
                         d |= readone_rcv[4];
-                        EditOneDilog.RDecValue.Text = d.ToString();
-                        EditOneDilog.readstatus.Text = "读取参数成功";
+                        EditOneDialog.RDecValue.Text = d.ToString();
+                        EditOneDialog.readstatus.Text = "读取参数成功";
                     }
                     break;
                 case KeyValue.WriteOne:
@@ -363,7 +363,7 @@ namespace ServoConfig
                         rcvIndex = 0;
                         keyValue = KeyValue.Ignore;
                         isDoing = false;
-                        EditOneDilog.writestatus.Text = "写入参数成功";
+                        EditOneDialog.writestatus.Text = "写入参数成功";
                     }
                     break;
                 case KeyValue.WriteDebug:
@@ -503,14 +503,14 @@ namespace ServoConfig
         #region In速度模式下单个读写寄存器操作
         private void ReadWriteSingle_Click(object sender, EventArgs e)
         {
-            if (EditOneDilog == null || EditOneDilog.IsDisposed)
+            if (EditOneDialog == null || EditOneDialog.IsDisposed)
             {
-                EditOneDilog = new EditOne(this);
-                EditOneDilog.Show();
+                EditOneDialog = new EditOne(this);
+                EditOneDialog.Show();
             }
             else
             {
-                EditOneDilog.Activate();
+                EditOneDialog.Activate();
             }
         }
         #endregion

@@ -88,8 +88,8 @@ namespace ServoConfig.Tests
 
         void ReadOne(string addr)
         {
-            Find<TextBox>(main.EditOneDilog, "readAddr").Text = addr;
-            Find<Button>(main.EditOneDilog, "read").PerformClick();
+            Find<TextBox>(main.EditOneDialog, "readAddr").Text = addr;
+            Find<Button>(main.EditOneDialog, "read").PerformClick();
         }
 
         [Fact]
@@ -184,11 +184,11 @@ namespace ServoConfig.Tests
         {
             Connect();
             Click("读写单个寄存器");
-            Write(main.EditOneDilog, "writeAddr", "writeValue", "write", "5", "-200");
-            Assert.True(WaitFor(() => main.EditOneDilog.writestatus.Text == "写入参数成功"));
+            Write(main.EditOneDialog, "writeAddr", "writeValue", "write", "5", "-200");
+            Assert.True(WaitFor(() => main.EditOneDialog.writestatus.Text == "写入参数成功"));
             ReadOne("5");
-            Assert.True(WaitFor(() => main.EditOneDilog.readstatus.Text == "读取参数成功"));
-            Assert.Equal("-200", main.EditOneDilog.RDecValue.Text);
+            Assert.True(WaitFor(() => main.EditOneDialog.readstatus.Text == "读取参数成功"));
+            Assert.Equal("-200", main.EditOneDialog.RDecValue.Text);
         }
 
         [Fact]
@@ -202,7 +202,7 @@ namespace ServoConfig.Tests
             Assert.True(WaitFor(() => main.debugDialog.debugSetStatus.Text == "状态：修改缓存成功......"));
             Click("读写单个寄存器");
             ReadOne("10");
-            Assert.True(WaitFor(() => main.EditOneDilog.RDecValue.Text == "9"));
+            Assert.True(WaitFor(() => main.EditOneDialog.RDecValue.Text == "9"));
         }
 
         [Fact]
@@ -210,8 +210,8 @@ namespace ServoConfig.Tests
         {
             Connect();
             Click("读写单个寄存器");
-            Write(main.EditOneDilog, "writeAddr", "writeValue", "write", "4E", "-31000");
-            Assert.True(WaitFor(() => main.EditOneDilog.writestatus.Text == "写入参数成功"));
+            Write(main.EditOneDialog, "writeAddr", "writeValue", "write", "4E", "-31000");
+            Assert.True(WaitFor(() => main.EditOneDialog.writestatus.Text == "写入参数成功"));
             Click("编辑参数");
             Find<Button>(main.pChild, "readParam").PerformClick();
             Assert.True(WaitFor(() => main.pChild.paramStaDis.Text == "读取参数成功"));
@@ -280,11 +280,11 @@ namespace ServoConfig.Tests
             Click("点动调试");
             Find<Button>(main.pChild, "readParam").PerformClick();
             ReadOne("5");
-            Write(main.EditOneDilog, "writeAddr", "writeValue", "write", "5", "1");
+            Write(main.EditOneDialog, "writeAddr", "writeValue", "write", "5", "1");
             Write(main.debugDialog, "debugAddr", "debugValue", "debugWrite", "62", "1");
             Assert.Equal("驱动器未连接", main.pChild.paramStaDis.Text);
-            Assert.Equal("驱动器未连接", main.EditOneDilog.readstatus.Text);
-            Assert.Equal("驱动器未连接", main.EditOneDilog.writestatus.Text);
+            Assert.Equal("驱动器未连接", main.EditOneDialog.readstatus.Text);
+            Assert.Equal("驱动器未连接", main.EditOneDialog.writestatus.Text);
             Assert.Equal("驱动器未连接", main.debugDialog.debugSetStatus.Text);
             Assert.False(main.isDoing);
             Assert.Equal(KeyValue.Ignore, main.keyValue);
@@ -297,11 +297,11 @@ namespace ServoConfig.Tests
             Click("读写单个寄存器");
             Click("点动调试");
             Click("水平显示");
-            Assert.Equal(main.EditOneDilog.Left, main.debugDialog.Left);
-            Assert.NotEqual(main.EditOneDilog.Top, main.debugDialog.Top);
+            Assert.Equal(main.EditOneDialog.Left, main.debugDialog.Left);
+            Assert.NotEqual(main.EditOneDialog.Top, main.debugDialog.Top);
             Click("垂直显示");
-            Assert.Equal(main.EditOneDilog.Top, main.debugDialog.Top);
-            Assert.NotEqual(main.EditOneDilog.Left, main.debugDialog.Left);
+            Assert.Equal(main.EditOneDialog.Top, main.debugDialog.Top);
+            Assert.NotEqual(main.EditOneDialog.Left, main.debugDialog.Left);
         }
     }
 }
